@@ -53,7 +53,7 @@ namespace MallLauncher
         {
             // ApplicationData is the current user's roaming folder. Every path ends in a
             // backslash, for example base + "\Chrome\yahoo\".
-            String FolderBase = System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData) + @"\Fabrikam\MallLauncher";
+            String FolderBase = System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData) + @"\SampleVendor\MallLauncher";
             directory_ie_r = FolderBase + @"\InternetExplorer\rakuten\";
             directory_ie_y = FolderBase + @"\InternetExplorer\yahoo\";
             directory_ie_a = FolderBase + @"\InternetExplorer\amazon\";

@@ -30,7 +30,7 @@ namespace MallLauncher
 
             CreateTable();
             filepath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData)
-                         + "\\Norvane\\MallLauncher\\key.dat";
+                         + "\\SampleVendor\\MallLauncher\\key.dat";
             if (!Directory.Exists(Directory.GetParent(filepath).FullName))
             {
                 Directory.CreateDirectory(Directory.GetParent(filepath).FullName);
