@@ -186,8 +186,8 @@ namespace MallLauncher {
                         break;
                     case 31://セラートップページからログインをする
                         if (e.Url.ToString().Contains("https://sellercentral.amazon.co.jp/gp/homepage.html") && webB1.Document.Body.InnerText.Contains("サインインする")) {
-                            webB1.Document.GetElementById("username").InnerText = set.A_id;
-                            webB1.Document.GetElementById("password").InnerText = set.A_pass;
+                            webB1.Document.GetElementById("ap_email").InnerText = set.A_id;
+                            webB1.Document.GetElementById("ap_password").InnerText = set.A_pass;
                             webB1.Document.Forms[0].InvokeMember("submit");
                             condition = 32;
                         }
