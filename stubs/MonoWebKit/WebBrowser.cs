@@ -32,7 +32,8 @@ namespace Mono.WebKit
 
         public bool Load(IntPtr handle, int width, int height)
         {
-            ui = SynchronizationContext.Current ?? new System.Windows.Forms.WindowsFormsSynchronizationContext();
+            // Load runs on the thread that made the WebBrowser: page events are raised there.
+            ui = new System.Windows.Forms.WindowsFormsSynchronizationContext();
             return true;
         }
 
@@ -351,7 +352,7 @@ namespace Mono.WebKit
             get
             {
                 StringBuilder sb = new StringBuilder();
-                foreach (object c in Children) sb.Append(c is Element ? ((Element)c).OuterHTML : WebUtility.HtmlEncode((string)c));
+                foreach (object c in Children) sb.Append(c is Element ? ((Element)c).OuterHTML : Escape((string)c));
                 return sb.ToString();
             }
             set { throw WebBrowser.NS(); }
@@ -362,11 +363,13 @@ namespace Mono.WebKit
             get
             {
                 StringBuilder sb = new StringBuilder("<" + Tag);
-                foreach (KeyValuePair<string, string> a in Attrs) sb.Append(" " + a.Key + "=\"" + WebUtility.HtmlEncode(a.Value) + "\"");
+                foreach (KeyValuePair<string, string> a in Attrs) sb.Append(" " + a.Key + "=\"" + Escape(a.Value).Replace("\"", "&quot;") + "\"");
                 return sb.Append(">" + InnerHTML + "</" + Tag + ">").ToString();
             }
             set { throw WebBrowser.NS(); }
         }
+
+        static string Escape(string text) { return text.Replace("&", "&amp;").Replace("<", "&lt;").Replace(">", "&gt;"); }
 
         public IElement AppendChild(IElement child) { throw WebBrowser.NS(); }
         public void Blur() { }
