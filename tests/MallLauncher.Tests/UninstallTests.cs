@@ -31,7 +31,10 @@ namespace MallLauncher.Tests
             {
                 new DeleteClass.delete().Uninstall(new Hashtable());
             }
-            Assert.Equal(kept, Directory.Exists(Ui.AppData + "/SampleVendor/MallLauncher"));
+            CommonSetting set = new CommonSetting();
+            set.Load();
+            Assert.Equal(kept ? "a@example.jp" : "", set.A_id);
+            Assert.Equal(kept, Directory.Exists(new C_Config().directory_ie_r));
             Assert.Equal(kept, Directory.Exists(Store));
         }
     }
