@@ -26,7 +26,6 @@ namespace Mono.WebKit
         Page page;
         int generation;
         readonly CookieContainer cookies = new CookieContainer();
-        readonly List<string> history = new List<string>();
 
         internal static Exception NS() { return new NotSupportedException(); }
 
@@ -69,12 +68,12 @@ namespace Mono.WebKit
         public bool Back() { return false; }
         public bool Forward() { return false; }
         public void Home() { throw NS(); }
-        public void Reload() { if (page != null) Load(page.Url, null); }
-        public void Reload(ReloadOption option) { Reload(); }
+        public void Reload() { throw NS(); }
+        public void Reload(ReloadOption option) { throw NS(); }
         public void Stop() { generation++; }
         public bool CanGoBack { get { return false; } }
         public bool CanGoForward { get { return false; } }
-        public int HistoryCount { get { return history.Count; } }
+        public int HistoryCount { get { return 0; } }
 
         /// <summary>Fetches the address in the background and shows the page on the UI thread.</summary>
         internal void Load(Uri url, string post)
@@ -85,10 +84,8 @@ namespace Mono.WebKit
                 if (gen != generation) return;
                 page = t.Result;
                 page.Browser = this;
-                history.Add(page.Url.AbsoluteUri);
                 string uri = page.Url.AbsoluteUri;
                 if (LoadStarted != null) LoadStarted(this, new LoadStartedEventArgs(uri, ""));
-                if (StatusChanged != null) StatusChanged(this, new StatusChangedEventArgs("", 0));
                 if (LoadFinished != null) LoadFinished(this, new LoadFinishedEventArgs(uri));
             }, null));
         }
@@ -215,7 +212,7 @@ namespace Mono.WebKit
 
         internal Element Body { get { return Root.Descendants().FirstOrDefault(e => e.Tag == "body") ?? Root; } }
 
-        /// <summary>A click on a submit button or a link.</summary>
+        /// <summary>A click on a submit button sends its form.</summary>
         internal void Click(Element el)
         {
             string type = el.GetAttribute("type").ToLowerInvariant();
@@ -223,10 +220,7 @@ namespace Mono.WebKit
             {
                 Element form = el.Ancestor("form");
                 if (form != null) Submit(form, el);
-                return;
             }
-            Element link = el.Tag == "a" ? el : el.Ancestor("a");
-            if (link != null && link.HasAttribute("href")) Browser.Load(new Uri(Url, link.GetAttribute("href")), null);
         }
 
         /// <summary>Sends the form's named fields to its action, as a browser does.</summary>
@@ -415,10 +409,10 @@ namespace Mono.WebKit
             set { throw WebBrowser.NS(); }
         }
         public IElementCollection Forms { get { return page.Root.GetElementsByTagName("form"); } }
-        public IElementCollection Images { get { return page.Root.GetElementsByTagName("img"); } }
-        public IElementCollection Links { get { return new ElementList(page.Root.Descendants().Where(e => e.Tag == "a" && e.HasAttribute("href"))); } }
-        public IElementCollection Anchors { get { return new ElementList(page.Root.Descendants().Where(e => e.Tag == "a" && e.HasAttribute("name"))); } }
-        public IElementCollection Applets { get { return page.Root.GetElementsByTagName("applet"); } }
+        public IElementCollection Images { get { throw WebBrowser.NS(); } }
+        public IElementCollection Links { get { throw WebBrowser.NS(); } }
+        public IElementCollection Anchors { get { throw WebBrowser.NS(); } }
+        public IElementCollection Applets { get { throw WebBrowser.NS(); } }
         public IElementCollection GetElementsByTagName(string id) { return page.Root.GetElementsByTagName(id); }
         public IElement GetElementById(string id) { return page.Root.Descendants().FirstOrDefault(e => e.GetAttribute("id") == id && e.HasAttribute("id")); }
 
