@@ -65,6 +65,7 @@ namespace MallLauncher
             {
                 MessageBox.Show(strErrorMessage, "",
                                 MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                this.DialogResult = DialogResult.None;
                 this.ShowDialog();
             }
         }
