@@ -86,10 +86,11 @@ namespace MallSites
                     if (post)
                     {
                         if (Right(form, "yahoo", "login") && Right(form, "yahoo", "passwd")) { Redirect(ctx, "http://business.yahoo.co.jp/"); return; }
+                        Failures(ctx, "yahoo", true);
                         page = Html("Yahoo! JAPAN - ログイン", "<p>IDまたはパスワードが正しくありません。</p>" + yform);
                     }
                     else if (query[".slogin"] != null)
-                        page = Html("Yahoo! JAPAN - ログイン", yform);
+                        page = Html("Yahoo! JAPAN - ログイン", (Failures(ctx, "yahoo") >= 3 ? "<p>文字認証：画像の文字を入力してください。</p>" : "") + yform);
                     else
                         page = Html("Yahoo! JAPAN - ログアウト", "<p>ログアウトしました。</p>");
                     break;
@@ -99,8 +100,9 @@ namespace MallSites
                 case "sellercentral.amazon.co.jp":
                     if (path == "/ap/signin" && post)
                     {
-                        Redirect(ctx, Right(form, "amazon", "email") && Right(form, "amazon", "password")
-                            ? "https://sellercentral.amazon.co.jp/hz/home" : "https://sellercentral.amazon.co.jp/gp/sign-in/sign-in.html");
+                        bool right = Right(form, "amazon", "email") && Right(form, "amazon", "password");
+                        if (!right) Failures(ctx, "amazon", true);
+                        Redirect(ctx, right ? "https://sellercentral.amazon.co.jp/hz/home" : "https://sellercentral.amazon.co.jp/gp/sign-in/sign-in.html");
                         return;
                     }
                     if (path == "/gp/homepage.html")
@@ -108,7 +110,7 @@ namespace MallSites
                     else if (path == "/hz/home")
                         page = Html("Amazon セラーセントラル ホーム", "<p>ホーム</p>");
                     else if (path == "/gp/sign-in/sign-in.html")
-                        page = Html("Amazon サインイン", "<p>Eメールアドレスまたはパスワードが正しくありません。</p>");
+                        page = Html("Amazon サインイン", Failures(ctx, "amazon") >= 3 ? "<p>上の画像の文字を半角で入力してください。</p>" : "<p>Eメールアドレスまたはパスワードが正しくありません。</p>");
                     else
                         page = Html("Amazon セラーセントラル", "<p>サインアウトしました。</p>");
                     break;
@@ -160,6 +162,16 @@ namespace MallSites
             byte[] body = Encoding.UTF8.GetBytes(page);
             ctx.Response.ContentType = "text/html; charset=utf-8";
             ctx.Response.OutputStream.Write(body, 0, body.Length);
+        }
+
+        /// <summary>How many wrong sign-ins this browser has made on the site (a cookie); wrong counts one more.
+        /// From the third on, the site asks for image-text verification, as the real ones do.</summary>
+        static int Failures(HttpListenerContext ctx, string site, bool wrong = false)
+        {
+            Cookie c = ctx.Request.Cookies[site + "_failed"];
+            int n = c == null ? 0 : int.Parse(c.Value);
+            if (wrong) ctx.Response.AppendCookie(new Cookie(site + "_failed", (++n).ToString(), "/"));
+            return n;
         }
 
         static void Redirect(HttpListenerContext ctx, string location)
