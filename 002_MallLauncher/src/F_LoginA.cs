@@ -96,7 +96,7 @@ namespace MallLauncher
                             this.LoginResult(this, EventArgs.Empty);
                         }
                         // 文字認証がでたらアレ
-                        if (webB.Document.Body.InnerText.Contains("文字を半角で入力して"))
+                        else if (webB.Document.Body.InnerText.Contains("文字を半角で入力して"))
                         {
                             this.Status = "ログイン時文字認証画面がでます";
                             // A verification page still sets LoginOK true but has its own Status
@@ -106,7 +106,7 @@ namespace MallLauncher
                             this.LoginResult(this, EventArgs.Empty);
                         }
                         // ログイン失敗
-                        if (e.Url.ToString().IndexOf("https://sellercentral.amazon.co.jp/gp/sign-in/sign-in.html") == 0)
+                        else if (e.Url.ToString().IndexOf("https://sellercentral.amazon.co.jp/gp/sign-in/sign-in.html") == 0)
                         {
                             this.Status = "ログインに失敗しました。Eメールアドレス/パスワードをご確認ください";
                             condition = 0;

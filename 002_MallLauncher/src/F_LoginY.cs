@@ -73,9 +73,9 @@ namespace MallLauncher
                         // 文字認証が出たらやばい
                         if (webB.Document.Body.InnerText.Contains("文字認証"))
                         {
-                            // Stops at 100 without raising LoginResult, so the caller gets no
-                            // event on this path.
+                            this.Status = "ログイン時文字認証画面がでます";
                             condition = 100;
+                            this.LoginResult(this, EventArgs.Empty);
                         }
                         else
                         {
@@ -98,8 +98,16 @@ namespace MallLauncher
                         // Moves to 6 before raising, so a later page load cannot report a second
                         // time.
                         condition++;
-                        this.Status = "ログインできます";
-                        this.LoginOK = true;
+                        // 失敗するとログイン画面に戻る
+                        if (webB.Document.GetElementById("passwd") != null)
+                        {
+                            this.Status = "ログインに失敗しました。Yahoo! JAPAN ID/パスワードをご確認ください";
+                        }
+                        else
+                        {
+                            this.Status = "ログインできます";
+                            this.LoginOK = true;
+                        }
                         this.LoginResult(this, EventArgs.Empty);
                         break;
                     case 90:
@@ -123,8 +131,8 @@ namespace MallLauncher
             catch
             {
                 this.Status = "ログイン確認中にエラーが発生いたしました";
-                // Unlike the other login forms, this catch does not raise LoginResult.
                 condition = 100;
+                this.LoginResult(this, EventArgs.Empty);
             }
         }
 

@@ -197,11 +197,11 @@ namespace MallLauncher {
                             Status = "ログイン完了";
                             condition = 100;
                         }
-                        if (webB1.Document.Body.InnerText.Contains("文字を半角で入力して")) {
+                        else if (webB1.Document.Body.InnerText.Contains("文字を半角で入力して")) {
                             Status = "ログイン時文字認証画面がでます";
                             condition = 100;
                         }
-                        if (e.Url.ToString().IndexOf("https://sellercentral.amazon.co.jp/gp/sign-in/sign-in.html") == 0) {
+                        else if (e.Url.ToString().IndexOf("https://sellercentral.amazon.co.jp/gp/sign-in/sign-in.html") == 0) {
                             Status = "ログインに失敗しました。Eメールアドレス/パスワードをご確認ください";
                             condition = 100;
                         }
@@ -240,7 +240,7 @@ namespace MallLauncher {
                         }
 
                         //タイトル部にログイン完了しました。
-                        Form.ActiveForm.Text = title + Status;
+                        this.Text = title + Status;
                         condition++;
 
                         break;
@@ -250,6 +250,7 @@ namespace MallLauncher {
             } catch {
                 Status = "ログイン確認中にエラーが発生いたしました";
                 title += Status;
+                this.Text = title;
                 condition = 100;
             }
         }

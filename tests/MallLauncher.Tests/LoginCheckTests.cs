@@ -66,6 +66,7 @@ namespace MallLauncher.Tests
         }
 
         [Theory]
+        [InlineData("Y", "y-id", "ログインに失敗しました。Yahoo! JAPAN ID/パスワードをご確認ください")]
         [InlineData("A", "a@example.jp", "ログインに失敗しました。Eメールアドレス/パスワードをご確認ください")]
         [InlineData("B", "b@example.jp", "ログインに失敗しました。Eメールアドレス/パスワードをご確認ください")]
         [InlineData("G", "g-id", "ログインに失敗しました。ID/パスワードをご確認ください")]
@@ -93,6 +94,27 @@ namespace MallLauncher.Tests
             Assert.True(r.Item3, "LoginResult came after a page load");
             Assert.False(r.Item1);
             Assert.Equal(status, r.Item2);
+        }
+
+        [Theory]
+        [InlineData("Y", "y-id")]
+        [InlineData("A", "a@example.jp")]
+        public void Image_text_verification_after_wrong_passwords_is_reported_once(string mall, string id)
+        {
+            SaveAccount(mall, id, "wrong");
+            dynamic form = mall == "Y" ? (Form)new F_LoginY() : new F_LoginA();
+            int results = 0;
+            form.LoginResult += (EventHandler)delegate { results++; };
+            // 同じブラウザで3回間違えると、モールは文字認証を求める（F_Main はフォームを使い回す）
+            for (int i = 0; i < 4; i++)
+            {
+                results = 0;
+                form.Login();
+                Ui.Pump(() => results > 0);
+            }
+            ((Form)form).Dispose();
+            Assert.Equal(1, results);
+            Assert.Equal("ログイン時文字認証画面がでます", (string)form.Status);
         }
 
         [Fact]
