@@ -1,4 +1,5 @@
 using System;
+using System.Windows.Forms;
 
 namespace MallLauncher
 {
@@ -24,8 +25,8 @@ namespace MallLauncher
         /// <param name="Arguments"></param>
         public static void StartProcess(String FilePath,String Arguments)
         {
-            // Starting a program or opening a file: any failure is swallowed and the caller gets
-            // no signal. On success the Process object is not closed.
+            // Starting a program or opening a file: a failure is shown in a message box. The
+            // Process object is closed either way; the started program keeps running.
             System.Diagnostics.Process proc = new System.Diagnostics.Process();
             try
             {
@@ -41,6 +42,10 @@ namespace MallLauncher
                 proc.Start();
             }
             catch
+            {
+                MessageBox.Show(FilePath + " を開けませんでした。", "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            }
+            finally
             {
                 proc.Close();
             }
@@ -58,9 +63,9 @@ namespace MallLauncher
             String ret = "";
             try
             {
-                Microsoft.Win32.RegistryKey regKey =
+                using (Microsoft.Win32.RegistryKey regKey =
                     Microsoft.Win32.Registry.LocalMachine.OpenSubKey(
-                        @"SOFTWARE\Microsoft\Windows\CurrentVersion\App Paths\IEXPLORE.EXE");
+                        @"SOFTWARE\Microsoft\Windows\CurrentVersion\App Paths\IEXPLORE.EXE"))
                 if (regKey != null)
                 {
                     String pt = (String)regKey.GetValue(String.Empty);

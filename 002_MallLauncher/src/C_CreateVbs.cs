@@ -131,6 +131,7 @@ namespace MallLauncher
             // stopping the script.
             bld.AppendLine("Sub waitIE(ie)");
             bld.AppendLine("On Error Resume Next");
+            bld.AppendLine("Dim i");
             bld.AppendLine("for i=0 to 10");
             bld.Append("WScript.Sleep ");
             bld.AppendLine(Settings.Default.wait_span.ToString());
@@ -186,7 +187,7 @@ namespace MallLauncher
             // The ID and the password are entered on separate steps. The ID is entered and btnNext
             // clicked; after waitIE the password page is filled. Each element is checked with
             // IsNull first, so a page without it skips that step instead of stopping the script.
-            bld.Append("if IsNull(objIE.document.getElementById(\"username\")) = false then objIE.document.getElementById(\"username\").innerText=\"");
+            bld.Append("if IsNull(objIE.document.getElementById(\"username\")) = false then objIE.document.getElementById(\"username\").Value=\"");
             bld.Append(EscapeVbs(set.Y_japan_id));
             bld.AppendLine("\" end if");
             bld.AppendLine("if IsNull(objIE.document.getElementById(\"btnNext\")) = false then");
@@ -290,6 +291,7 @@ namespace MallLauncher
 
             bld.AppendLine("Sub waitIE(ie)");
             bld.AppendLine("On Error Resume Next");
+            bld.AppendLine("Dim i");
             bld.AppendLine("for i=0 to 10");
             bld.Append("WScript.Sleep ");
             bld.AppendLine(Settings.Default.wait_span.ToString());
@@ -350,6 +352,7 @@ namespace MallLauncher
 
             bld.AppendLine("Sub waitIE(ie)");
             bld.AppendLine("On Error Resume Next");
+            bld.AppendLine("Dim i");
             bld.AppendLine("for i=0 to 10");
             bld.Append("WScript.Sleep ");
             bld.AppendLine(Settings.Default.wait_span.ToString());
@@ -406,6 +409,7 @@ namespace MallLauncher
 
             bld.AppendLine("Sub waitIE(ie)");
             bld.AppendLine("On Error Resume Next");
+            bld.AppendLine("Dim i");
             bld.AppendLine("for i=0 to 10");
             bld.Append("WScript.Sleep ");
             bld.AppendLine(Settings.Default.wait_span.ToString());
@@ -455,6 +459,7 @@ namespace MallLauncher
 
             bld.AppendLine("Sub waitIE(ie)");
             bld.AppendLine("On Error Resume Next");
+            bld.AppendLine("Dim i");
             bld.AppendLine("for i=0 to 10");
             bld.Append("WScript.Sleep ");
             bld.AppendLine(Settings.Default.wait_span.ToString());
@@ -546,6 +551,7 @@ namespace MallLauncher
 
             bld.AppendLine("Sub waitIE(ie)");
             bld.AppendLine("On Error Resume Next");
+            bld.AppendLine("Dim i");
             bld.AppendLine("for i=0 to 10");
             bld.Append("WScript.Sleep ");
             bld.AppendLine(Settings.Default.wait_span.ToString());

@@ -38,11 +38,22 @@ namespace MallLauncher.Tests
                 Ui.Find<NumericUpDown>(main, "nudWaitSpan").Value = 700;
                 Ui.Find<TabControl>(main, "tabControl1").SelectedTab = Ui.Find<TabPage>(main, "tabPageA");
                 Ui.Find<TextBox>(main, "tB_A_id").Text = "sel\"ler@example.jp";
-                Ui.Find<Button>(main, "btnLoginA").PerformClick();
+                Ui.Find<TextBox>(main, "tB_Y_japan_id").Text = "y-id";
+                // ここ（Mono）では wscript がないので、開けなかったことを知らせる
+                using (Ui.Answer(DialogResult.OK))
+                {
+                    Ui.Find<Button>(main, "btnLoginA").PerformClick();
+                }
             }
             string script = File.ReadAllText(new C_Config().directory_ie_a + C_CreateVbs.AMAZON_VBS_FILE, Encoding.GetEncoding("Shift_JIS"));
             Assert.Contains("getElementById(\"ap_email\").Value = \"sel\"\"ler@example.jp\"", script);
             Assert.Contains("WScript.Sleep 700", script);
+            // Option Explicit の下で waitIE のループが動く
+            Assert.Contains("On Error Resume Next\nDim i\nfor i=0 to 10", script.Replace("\r", ""));
+
+            new C_CreateVbs().CreateYahooVBSFile();
+            string yahoo = File.ReadAllText(new C_Config().directory_ie_y + C_CreateVbs.YAHOO_VBS_FILE, Encoding.GetEncoding("Shift_JIS"));
+            Assert.Contains("getElementById(\"username\").Value=\"y-id\"", yahoo);
         }
 
         [Fact]
