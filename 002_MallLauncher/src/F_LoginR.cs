@@ -69,13 +69,13 @@ namespace MallLauncher {
 						}
 						Status = "ログインできます";
 						LoginOK = true;
-						// Takes the four characters after the marker text. If fewer than four
-						// remain, Substring throws and the catch reports an error.
-						if (webB.Document.Body.InnerHtml.IndexOf("R-Loginパスワード有効期限切れまで") >= 0) {// 一字一句間違いは許さない
+						// Takes the four characters after the marker text, or what remains when
+						// fewer than four follow it.
+						if (webB.Document.Body.InnerText.IndexOf("R-Loginパスワード有効期限切れまで") >= 0) {// 一字一句間違いは許さない
 							string str = webB.Document.Body.InnerText;
 							str = str.Substring(str.IndexOf("R-Loginパスワード有効期限切れまで"));
 							str = str.Replace("R-Loginパスワード有効期限切れまで", "");
-							str = str.Substring(0, 4);
+							str = str.Substring(0, Math.Min(4, str.Length));
 							Status += "（有効期限切れ：" + str + "）";
 						}
 						if (webB.Document.Body.InnerHtml.IndexOf("R-Loginパスワードの変更時期です") >= 0) {// 一字一句間違いは許さない
