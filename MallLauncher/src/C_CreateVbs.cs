@@ -494,7 +494,7 @@ namespace MallLauncher
         {
             string tag = "";
             string col = "";
-            if (Settings.Default.colorme_login_method == 0)
+            if (Settings.Default.colorme_login_method == C_Common.COLORME_LOGIN_LOGINID)
             {
                 tag = "login_id";
                 col = "";

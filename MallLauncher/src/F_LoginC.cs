@@ -38,7 +38,7 @@ namespace MallLauncher {
                             // This must follow the same colorme_login_method rule as
                             // CreateColorMeVBSFile: login_id with an empty login_column, or
                             // account with "account".
-                            if (Properties.Settings.Default.colorme_login_method == 0)
+                            if (Properties.Settings.Default.colorme_login_method == C_Common.COLORME_LOGIN_LOGINID)
                             {
                                 webB.Document.All.GetElementsByName("login_id")[0].InnerText = set.C_id;
                                 webB.Document.GetElementById("login_column").SetAttribute("value", "");

@@ -331,7 +331,7 @@ namespace MallLauncher {
                     if (webB3.Url == null) {
                         tB_url.Text = "";
                     } else {
-                        tB_url.Text = webB3.Url.ToString(); ;
+                        tB_url.Text = webB3.Url.ToString();
 
                     }
                     break;
